@@ -1,7 +1,5 @@
 using System;
 using MMTribute.Management;
-using MMTribute.Map;
-using MMTribute.Inventory;
 using MMTribute.Party;
 
 namespace MMTribute

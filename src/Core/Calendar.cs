@@ -45,6 +45,7 @@ namespace MMTribute.Core
             dawnMinute = 5 * minutesPerHour;
 
             // Compute Weeks
+            daysOfTheWeekList.Clear();
             daysOfTheWeekList.Add("day");
             daysOfTheWeekList.Add("Monday");
             daysOfTheWeekList.Add("Tuesday");
@@ -56,6 +57,7 @@ namespace MMTribute.Core
             daysPerWeek = daysOfTheWeekList.Count - 1;
 
             // Compute Months
+            monthsOfTheYearList.Clear();
             monthsOfTheYearList.Add("month");
             monthsOfTheYearList.Add("January");
             monthsOfTheYearList.Add("February");
@@ -72,6 +74,7 @@ namespace MMTribute.Core
             monthsPerYear = monthsOfTheYearList.Count - 1;
 
             // Compute Days per Months - No leap years for now
+            daysPerMonthList.Clear();
             daysPerMonthList.Add(0);
             daysPerMonthList.Add(28);
             daysPerMonthList.Add(28); 

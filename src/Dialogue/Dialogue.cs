@@ -653,7 +653,7 @@ namespace MMTribute.Dialogue
 						// "title" matches a character with no title of its own, that is, one whose
 						// title is empty or equal to the race.
 						bool ok = character.Title == "" || (character.Title == character.Race);
-						if (ok == yes)
+						if (ok != yes)
 							passed = false;
 					}
 					else

@@ -34,9 +34,9 @@ namespace MMTribute.Dialogue
 
             residence = isresidence;
 
-            this.BackgroundImage = Image.FromFile(Application.StartupPath + "\\" +
-                                                 "Media" + "\\" +
-                                                 "Images" + "\\" +
+            this.BackgroundImage = Image.FromFile(Application.StartupPath + "/" +
+                                                 "Media" + "/" +
+                                                 "Images" + "/" +
                                                  "panel_256x576" + ".jpg");
             this.BackgroundImageLayout = ImageLayout.Stretch;
 

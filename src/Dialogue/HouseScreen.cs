@@ -29,7 +29,7 @@ namespace MMTribute.Dialogue
 
             try
             {
-                scenePanel.BackgroundImage = Image.FromFile(Application.StartupPath + "\\" + "Media\\Images\\" + scene + ".jpg");
+                scenePanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/" + "Media/Images/" + scene + ".jpg");
             }
             catch
             {
@@ -39,7 +39,7 @@ namespace MMTribute.Dialogue
             // Unlike the scene image, a missing panel image here is not caught and will throw out
             // of the constructor.
             selectPanel.BackgroundImage = Image.FromFile(Application.StartupPath +
-                                                       "\\Media\\Images\\" + "panel_256x576.jpg");
+                                                       "/Media/Images/" + "panel_256x576.jpg");
             residenceLabel.Text = residence;
 
             // Each resident slot is 152 pixels tall, starting at y = 80.
@@ -69,7 +69,7 @@ namespace MMTribute.Dialogue
 
                     try
                     {
-                        portraitLabel.Image = Image.FromFile(Application.StartupPath + "\\" + "Characters\\Portraits\\" + portraits[x] + ".jpg");
+                        portraitLabel.Image = Image.FromFile(Application.StartupPath + "/" + "Characters/Portraits/" + portraits[x] + ".jpg");
                     }
                     catch
                     {
@@ -114,7 +114,7 @@ namespace MMTribute.Dialogue
         {
             try
             {
-                scenePanel.BackgroundImage = Image.FromFile(Application.StartupPath + "\\" + "Media\\Images\\" + scene + ".jpg");
+                scenePanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/" + "Media/Images/" + scene + ".jpg");
             }
             catch
             {

@@ -14,7 +14,7 @@ namespace MMTribute.Dialogue
         public ShopScreen()
         {
             InitializeComponent();
-            shelfPanel.BackgroundImage = Image.FromFile(Application.StartupPath + @"\Media\Images\panel_728x468.jpg");
+            shelfPanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/Media/Images/panel_728x468.jpg");
 
             inventoryListBox.MouseClick += new MouseEventHandler(inventoryListBox_MouseClick);
             shelfListBox.MouseClick += new MouseEventHandler(shelfListBox_MouseClick);
@@ -255,14 +255,14 @@ namespace MMTribute.Dialogue
                 try
                 {
                     itemPictureBox.BackgroundImage =
-                        Image.FromFile(Application.StartupPath + @"\Items\Images\" + item.Image + ".gif");
+                        Image.FromFile(Application.StartupPath + "/Items/Images/" + item.Image + ".gif");
                 }
                 catch
                 {
                     try
                     {
                         itemPictureBox.BackgroundImage =
-                            Image.FromFile(Application.StartupPath + @"\Items\Images\" + item.Image + ".jpg");
+                            Image.FromFile(Application.StartupPath + "/Items/Images/" + item.Image + ".jpg");
                     }
                     catch
                     {

@@ -222,7 +222,7 @@ namespace MMTribute.Management
             InitializeComponent();
             // The three text pages share one image object loaded from the startup folder. A
             // missing file throws here and the screen is never built.
-            skillsPanel.BackgroundImage = System.Drawing.Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\Media\\Images\\panel_728x468.jpg");
+            skillsPanel.BackgroundImage = System.Drawing.Image.FromFile(System.Windows.Forms.Application.StartupPath + "/Media/Images/panel_728x468.jpg");
             statisticsPanel.BackgroundImage = skillsPanel.BackgroundImage;
             awardsPanel.BackgroundImage = skillsPanel.BackgroundImage;
             // The inventory is the page shown on first open.
@@ -674,10 +674,10 @@ namespace MMTribute.Management
             {
                 // A .gif is tried first, then a .jpg. If both fail to load, the picture is cleared
                 // rather than left showing the previous item.
-                try { itemPictureBox.BackgroundImage = Image.FromFile(Application.StartupPath + @"\Items\Images\" + item.Image + ".gif"); }
+                try { itemPictureBox.BackgroundImage = Image.FromFile(Application.StartupPath + "/Items/Images/" + item.Image + ".gif"); }
                 catch
                 {
-                    try { itemPictureBox.BackgroundImage = Image.FromFile(Application.StartupPath + @"\Items\Images\" + item.Image + ".jpg"); }
+                    try { itemPictureBox.BackgroundImage = Image.FromFile(Application.StartupPath + "/Items/Images/" + item.Image + ".jpg"); }
                     catch
                     {
                         itemPictureBox.BackgroundImage = null;

@@ -4,10 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using MMTribute.Core;
-using MMTribute.Characters;
-using MMTribute.Vehicles;
-using MMTribute.Places;
-using MMTribute.Things;
 using MMTribute.Party;
 
 namespace MMTribute.Management
@@ -63,11 +59,11 @@ namespace MMTribute.Management
         {
             InitializeComponent();
             // All four panels share one loaded Image instance.
-            logPanel.BackgroundImage = mapPanel.BackgroundImage = autonotesPanel.BackgroundImage = questPanel.BackgroundImage = Image.FromFile(Application.StartupPath + "\\Media\\Images\\panel_768x512.jpg");
+            logPanel.BackgroundImage = mapPanel.BackgroundImage = autonotesPanel.BackgroundImage = questPanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/Media/Images/panel_768x512.jpg");
             // A missing map image is reported, but the screen still opens with an empty map.
             try
             {
-                mapPictureBox.Load(Application.StartupPath + "\\Media\\Images\\Serenity.jpg");
+                mapPictureBox.Load(Application.StartupPath + "/Media/Images/Serenity.jpg");
             }
             catch
             {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using MMTribute.Core;
-using MMTribute.Inventory;
 using MMTribute.Party;
 
 namespace MMTribute.Management
@@ -38,7 +37,7 @@ namespace MMTribute.Management
       Image bgImage;
 		  // One image is loaded from disk and shared by all four panels; a missing file makes the
 		  // constructor throw.
-		  bgImage = System.Drawing.Image.FromFile(Application.StartupPath + "\\Media\\Images\\panel_768x512.jpg");
+		  bgImage = System.Drawing.Image.FromFile(Application.StartupPath + "/Media/Images/panel_768x512.jpg");
 
 		  calendarPanel.BackgroundImage = bgImage = bgImage;
 		  reputationPanel.BackgroundImage = bgImage = bgImage;

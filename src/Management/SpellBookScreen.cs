@@ -33,7 +33,7 @@ namespace MMTribute.Management
                 label.Size = new Size(96, 48);
                 // A missing or unreadable icon leaves the label with its text only instead of
                 // stopping the screen from opening.
-                try { label.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + @"\Magic\Images\icon_" + i.Name.ToLower() + ".gif"); }
+                try { label.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/Magic/Images/icon_" + i.Name.ToLower() + ".gif"); }
                 catch { }
                 label.MouseClick += new MouseEventHandler(schoolIcon_MouseClick);
                 this.Labels.Add(label);
@@ -90,7 +90,7 @@ namespace MMTribute.Management
                 if (label.Name == viewed.SpellBook.CurrentSchool.Name)
                 {
                     label.ForeColor = Color.Gold;
-                    try { this.spellbookLabel.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + @"\Magic\Images\spellbook_" + viewed.SpellBook.CurrentSchool.Name.ToLower() + ".jpg"); }
+                    try { this.spellbookLabel.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/Magic/Images/spellbook_" + viewed.SpellBook.CurrentSchool.Name.ToLower() + ".jpg"); }
                     catch { }
                 }
                 else label.ForeColor = Color.Silver;
@@ -126,7 +126,7 @@ namespace MMTribute.Management
                     break;
 
                 default:
-                    MMTribute.Status.Relay(sender, e);
+                    global::MMTribute.Status.Relay(sender, e);
                     break;
             }
             // Every key is marked handled here, and any key other than Esc is passed to

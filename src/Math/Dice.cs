@@ -98,12 +98,12 @@ namespace MMTribute.Math
 				if (number > 0)
 					for (int seed = 0;seed < number;seed ++)
 					{
-					    buffer += World.Status.Random.Next(1, power + 1);
+					    buffer += Status.Random.Next(1, power + 1);
 					}
 				else
 					for (int seed = 0;seed < -number;seed ++)
 					{
-					    buffer -= World.Status.Random.Next(1, power + 1);
+					    buffer -= Status.Random.Next(1, power + 1);
 					}
 			
 			return buffer;

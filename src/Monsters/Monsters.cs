@@ -86,8 +86,8 @@ namespace MMTribute.Monsters
                     string monsterSubtypeText     = monsterDefaults.Parse("text", "");
                     // Hitpoints and identify are floored at 1, both as defaults and when a monster
                     // overrides them.
-                    int    monsterSubtypeHitpoints= Math.Max(new DataString(monsterDefaults.Parse("hp")).Value,1);
-                    int    monsterSubtypeIdentify = Math.Max(new DataString(monsterDefaults.Parse("identify")).Value, 1);
+                    int    monsterSubtypeHitpoints= System.Math.Max(new DataString(monsterDefaults.Parse("hp")).Value,1);
+                    int    monsterSubtypeIdentify = System.Math.Max(new DataString(monsterDefaults.Parse("identify")).Value, 1);
 
                     do
                     {
@@ -105,12 +105,12 @@ namespace MMTribute.Monsters
                             // Each monster's own values take precedence; anything it omits falls
                             // back to the subtype defaults.
                             if (monsterBlock.Present("hp"))
-                                monster.Hitpoints = Math.Max(new DataString(monsterBlock.Parse("hp")).Value, 1);
+                                monster.Hitpoints = System.Math.Max(new DataString(monsterBlock.Parse("hp")).Value, 1);
                             else
                                 monster.Hitpoints = monsterSubtypeHitpoints;
 
                             if (monsterBlock.Present("identify"))
-                                monster.Identify = Math.Max(new DataString(monsterBlock.Parse("identify")).Value, 1);
+                                monster.Identify = System.Math.Max(new DataString(monsterBlock.Parse("identify")).Value, 1);
                             else
                                 monster.Identify = monsterSubtypeIdentify;
 

@@ -459,8 +459,8 @@ namespace MMTribute.Party
             // Points are base plus factor times (level + modifier + skill bonus) / 10, using
             // integer division and clamped at 0. For example, a factor sum of 50 at level 5 with
             // Endurance 21 (modifier 4) and no skill bonus gives 50*9/10 = 45 above the bases.
-            hitpoints    = Math.Max(0, title.HitpointsBase  + profHPBase + (title.HitpointsFactor + profHPFactor)*(level + Bonus(Endurance) +  this.Skill("Bodybuilding").Bonus())/10);
-            spellpoints  = Math.Max(0, title.SpellpointsBase + profSPBase + (title.SpellpointsFactor + profSPFactor)*(level + Bonus(Magic) + this.Skill("Meditation").Bonus())/10);
+            hitpoints    = System.Math.Max(0, title.HitpointsBase  + profHPBase + (title.HitpointsFactor + profHPFactor)*(level + Bonus(Endurance) +  this.Skill("Bodybuilding").Bonus())/10);
+            spellpoints  = System.Math.Max(0, title.SpellpointsBase + profSPBase + (title.SpellpointsFactor + profSPFactor)*(level + Bonus(Magic) + this.Skill("Meditation").Bonus())/10);
 
             // Armour class is reset to the Speed modifier here, so item and skill additions below
             // must come after this line.
@@ -473,7 +473,7 @@ namespace MMTribute.Party
                 // The Luck modifier is added to the raw resistance before the table lookup, and
                 // the result is floored at 0. For example, resistance 20 with Luck 15 gives a
                 // Bonus(21) of 4.
-                resistances[i].Effect = Math.Max(0, Bonus(resistances[i].Value + Bonus(Luck)));
+                resistances[i].Effect = System.Math.Max(0, Bonus(resistances[i].Value + Bonus(Luck)));
             }
 
             foreach (Item item in items)
@@ -799,6 +799,7 @@ namespace MMTribute.Party
         public void StartCharacter(string theRace)
         {
             race = theRace;
+            title = Party.RaceBase.Race(race).Titles[0].Name;
             SetPoints();
             SetSkills();
         }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MMTribute.Management;
 using MMTribute.Items;
 using MMTribute.Monsters;
-using MMTribute.CombatSystem;
 using MMTribute.Magic;
 using MMTribute.World;
 
@@ -45,7 +44,7 @@ namespace MMTribute.Party
         /// </summary>
         private static List<Reputation> reputations;
 
-        public static MMTribute.World.World World
+        public static global::MMTribute.World.World World
         {
             get { return Party.world; }
             set { Party.world = value; }
@@ -241,7 +240,7 @@ namespace MMTribute.Party
             try
             {
                 portraitLabel.Image =
-                    System.Drawing.Image.FromFile(Application.StartupPath + "\\Characters\\Portraits\\" +
+                    System.Drawing.Image.FromFile(Application.StartupPath + "/Characters/Portraits/" +
                                                   portraitUrl);
             }
             catch

@@ -21,7 +21,7 @@ namespace MMTribute.World
             this.DoubleBuffered = true;
             InitializeComponent();
             this.BackgroundImage =
-                Image.FromFile(Application.StartupPath + "\\Media\\Images\\panel_672x560.jpg");
+                Image.FromFile(Application.StartupPath + "/Media/Images/panel_672x560.jpg");
         }
 
         protected override void OnPaint(PaintEventArgs pe)

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MMTribute.Core;
 using MMTribute.Party;
-using MMTribute.Hunter;
-using MMTribute.Support;
 using MMTribute.Tools;
 
 namespace MMTribute.World
