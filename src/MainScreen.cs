@@ -57,7 +57,8 @@ namespace MMTribute
 
         /// <summary>
         /// Party.CharacterList must hold the new party, slot 0 a blank placeholder. The game loop
-        /// runs in the game screen's Shown handler until Status.Playing is cleared.
+        /// runs in the game screen's Shown handler until Status.Playing is cleared, so Show comes
+        /// last.
         /// </summary>
         void StartGame()
         {
@@ -68,18 +69,21 @@ namespace MMTribute
             gameScreen = new GameScreen();
             saveButton.Show();
             continueButton.Show();
-            gameScreen.Show();
             Status.MediaScreen.StopMusic();
             Status.MediaScreen.PlayMusic(Status.GameTrack);
+            gameScreen.Show();
         }
 
+        /// <summary>
+        /// Show comes last: Mono raises Shown again, and the game loop then runs inside it.
+        /// </summary>
         internal void Continue()
         {
-            gameScreen.Show();
             Status.HideAreaScreen = false;
             TimeKeeper.Resume();
             Status.MediaScreen.StopMusic();
             Status.MediaScreen.PlayMusic(Status.GameTrack);
+            gameScreen.Show();
         }
 
         void Quit()
