@@ -807,6 +807,7 @@ namespace MMTribute.Dialogue
 
 
                 }
+                else break;
             }
             while (pageBlock.Valid && lines.Count < 100);
         }
