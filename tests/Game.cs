@@ -38,6 +38,7 @@ namespace MMTribute.Tests
         public static void Run(Action begin, params Action<GameScreen>[] steps)
         {
             Status.ManagementScreenUp = Status.TurnBasedMode = Status.Shopping = false;
+            Status.ActiveCharacter = 0;
             Exception error = null;
             int step = -1;
             Timer timer = new Timer { Interval = 20 };
