@@ -90,10 +90,10 @@ namespace MMTribute.Management
         private void InitializeComponent()
         {
             restPanel = new Panel();
-            dateLabel = new CustomLabel(48, 96, 672, 32);
-            foodLabel = new CustomLabel(48, 144, 672, 32);
-            messageLabel = new CustomLabel(48, 192, 672, 32, Color.White);
-            Label restLabel = new CustomLabel(48, 48, "Rest");
+            dateLabel = new CustomLabel(48, 96, 672, 32, Color.Gold, Color.Black);
+            foodLabel = new CustomLabel(48, 144, 672, 32, Color.Gold, Color.Black);
+            messageLabel = new CustomLabel(48, 192, 672, 32, Color.White, Color.Black);
+            Label restLabel = new CustomLabel(48, 48, Color.Gold, Color.Black, "Rest");
             restLabel.Font = new Font("Microsoft Sans Serif", 16F, FontStyle.Bold);
             dateLabel.Font = foodLabel.Font = messageLabel.Font = new Font("Microsoft Sans Serif", 12F);
             restPanel.Controls.AddRange(new Control[] { restLabel, dateLabel, foodLabel, messageLabel });
