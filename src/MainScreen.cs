@@ -86,10 +86,15 @@ namespace MMTribute
             gameScreen.Show();
         }
 
+        /// <summary>
+        /// Under Mono a close from a click inside the game loop's DoEvents leaves Application.Run
+        /// waiting, so the program ends here.
+        /// </summary>
         void Quit()
         {
             Status.Playing = false;
             Close();
+            Environment.Exit(0);
         }
 
         private void InitializeComponent()
