@@ -36,7 +36,7 @@ namespace MMTribute.Tests
                 Assert.Equal(Party.Party.World.Province.Ground, area.ground);
                 Game.Call(game, "element_MouseHover", Game.Named(area, "Town Hall"), EventArgs.Empty);
                 Assert.Equal("Town Hall", Game.Field<Label>(game, "messageLabel").Text);
-                Game.Key(game, 'z');
+                Game.Key(area, 'z');
             },
             game => { Assert.False(area.Visible); Game.Key(game, 'z'); },
             game => Assert.True(area.Visible));

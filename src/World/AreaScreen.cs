@@ -77,6 +77,7 @@ namespace MMTribute.World
             // as handled.
             if (e.KeyChar == 'z')
             {
+                Status.HideAreaScreen = true;
                 this.Hide();
             }
             else
