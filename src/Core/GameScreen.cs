@@ -56,7 +56,8 @@ namespace MMTribute.Core
             {
                 Party.Party.Reputations.Add(new Reputation(faction));
             }
-            areaScreen.Show(this);
+            // The loop shows the map after the game screen, so that it lies above it.
+            AddOwnedForm(areaScreen);
             Calendar calendar = new Calendar();
             // Slot 0 is the NPC portrait, and slots 1 to NrSlots are party members, so the loop
             // runs NrSlots + 1 times and the label lists are indexed by slot number.

@@ -190,6 +190,8 @@ namespace MMTribute.Dialogue
                 textLabel.BackColor = Color.Transparent;
                 textLabel.AutoSize = true;
                 textLabel.Text = dialogue.Lines[x];
+                // Mono's AutoSize cuts a wrapped text to one line.
+                textLabel.MinimumSize = textLabel.GetPreferredSize(textLabel.MaximumSize);
                 this.Controls.Add(textLabel);
 
                 // With AutoSize on, Height reflects the wrapped text, so each line is placed 10
