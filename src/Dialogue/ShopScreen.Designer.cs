@@ -241,6 +241,7 @@ namespace MMTribute.Dialogue
             this.Controls.Add(this.shelfPanel);
             this.ForeColor = System.Drawing.Color.Gold;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.KeyPreview = true;
             this.Name = "ShopScreen";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Shown += new System.EventHandler(this.ShopScreen_Shown);
