@@ -149,6 +149,12 @@ namespace MMTribute.Tests
                 Game.Choose(talk, "Train me to the next level.");
                 Assert.Equal(2, Aric.Level);
                 Assert.Equal(8, Party.Party.Gold);
+                Game.Choose(talk, "Farewell.");
+                Game.Key(Game.Field<HouseScreen>(game, "houseScreen"), (char)27);
+                Game.Key(game, '1');
+                List<Label> values = Game.Field<List<Label>>(Game.Field<CharacterScreen>(game, "characterScreen"), "attributeValueLabels");
+                Assert.Equal("2", values.Single(l => l.Name == "Level").Text);
+                Assert.Equal("3000", values.Single(l => l.Name == "Experience").Text);
             });
         }
 

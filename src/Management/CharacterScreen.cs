@@ -477,6 +477,7 @@ namespace MMTribute.Management
         public void UpdateCharacter()
         {
             Character character = Party.Party.CharacterList[Status.ActiveCharacter];
+            character.Update();
 
             // Only the first letter of the gender is shown, so Gender must not be empty.
             characterNameButton.Text = character.Name + " (" + character.Gender.Substring(0, 1) + ")" + "\r\n" + character.Race + " " + character.Profession;
