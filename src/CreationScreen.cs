@@ -167,7 +167,7 @@ namespace MMTribute
         private void InitializeComponent()
         {
             Font = new Font("Microsoft Sans Serif", 14F);
-            AddLabel(48, 48, "Party", null).Font = new Font("Microsoft Sans Serif", 20F, FontStyle.Bold);
+            Controls.Add(new CustomLabel(48, 48, "Party") { Font = new Font("Microsoft Sans Serif", 20F, FontStyle.Bold) });
             for (int i = 1; i <= Status.NrSlots; i++)
             {
                 int slot = i;
