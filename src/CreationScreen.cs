@@ -92,7 +92,7 @@ namespace MMTribute
         void Stat_MouseClick(object sender, MouseEventArgs e)
         {
             int i = statLabels.IndexOf((Label)sender);
-            current.Statistics[i].Value += current.StatChange(i, e.Button == MouseButtons.Left);
+            current.Statistics[i].Value += current.StatChange(i, e.Button == MouseButtons.Right);
             RefreshCharacter();
         }
 

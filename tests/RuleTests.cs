@@ -151,7 +151,7 @@ namespace MMTribute.Tests
             string hire = "<option><text>hire</text><npc><reply><text>ok</text><script><company>hire</company></script><return>main</return></reply></npc></option>";
             Dialogue.Dialogue tobin = Talk("Tobin",
                 "<reply><if><key>k</key></if><text>one</text><return>main</return></reply>" +
-                "<reply><ifnot><gender>Female</gender></ifnot><text>two</text><return>main</return></reply>" +
+                "<reply><ifnot><gender>Female</gender></ifnot><if><race>title</race></if><text>two</text><return>main</return></reply>" +
                 "<reply><text>three</text><return>main</return></reply>",
                 hire + "<option><if><reputation>90</reputation></if><text>liked</text></option>" +
                 "<option><text>bye</text><npc><reply><text>bye</text><script><company>dismiss</company></script><return>exit</return></reply></npc></option>");

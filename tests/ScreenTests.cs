@@ -58,6 +58,15 @@ namespace MMTribute.Tests
                 inventory.SelectedIndex = inventory.Items.Count - 1;
                 Game.Call(screen, "equipButton_MouseClick", null, Game.Left);
                 Assert.Equal(armour + 4 + 1, aric.ArmourClass);
+                // With the right hand full, a dagger goes by its second rule to the left hand.
+                aric.Skill("Dagger").Level = 1;
+                aric.Skill("Dagger").Mastery = "Expert";
+                Item dagger = new Item("Dagger", true);
+                aric.Items.Add(dagger);
+                screen.UpdateInventory();
+                inventory.SelectedIndex = inventory.Items.Count - 1;
+                Game.Call(screen, "equipButton_MouseClick", null, Game.Left);
+                Assert.Same(dagger, aric.PaperDoll.Part("lefthand").Item);
                 ListBox equipment = Game.Field<ListBox>(screen, "equipmentListBox");
                 equipment.SelectedIndex = 0;
                 Game.Call(screen, "equipButton_MouseClick", null, Game.Left);

@@ -129,11 +129,11 @@ namespace MMTribute.Tests
             CreationScreen screen = new CreationScreen();
             Character aric = Game.Field<List<Character>>(screen, "characters")[1];
             // No points are left: a raise is refused, a lowering stops at the default less 2.
-            Assert.Equal(0, aric.StatChange(0, true));
+            Assert.Equal(0, aric.StatChange(0, false));
             int lowered = 0;
-            for (int change; (change = aric.StatChange(0, false)) != 0; lowered++) aric.Might += change;
+            for (int change; (change = aric.StatChange(0, true)) != 0; lowered++) aric.Might += change;
             Assert.Equal(16 - 11, lowered);
-            Assert.Equal(1, aric.StatChange(0, true));
+            Assert.Equal(1, aric.StatChange(0, false));
             // Skills 1 and 2 cycle the mandatory skills, never the null skill; 3 and 4 may be none.
             Assert.Equal(aric.SkillNamed("Sword"), aric.NextMandatory(aric.SkillNamed("Leather")));
             Assert.Equal(0, aric.NextAvailable(Party.Party.SkillBase.Count - 1));

@@ -173,9 +173,9 @@ namespace MMTribute.Core
 
         private void RefreshArea()
         {
-            // Every element label is discarded and rebuilt from the province data, so handlers
+            // Every element label is disposed and rebuilt from the province data, so handlers
             // never point at elements from an earlier map.
-            areaScreen.Controls.Clear();
+            while (areaScreen.Controls.Count > 0) areaScreen.Controls[0].Dispose();
             if (areaScreen.ground != world.Province.Ground)
                 areaScreen.ground = world.Province.Ground;
             Label elementLabel;

@@ -59,9 +59,6 @@ namespace MMTribute.Core {
               // leaving 7.
               lastTick = lastTick + lapsed - lapsed % 10;
             }
-
-            // Stop the thread loop
-            Status.DoThreads = false;
           }
         }
       }

@@ -249,6 +249,7 @@ namespace MMTribute.Dialogue
             {
                 components.Dispose();
             }
+            if (disposing && BackgroundImage != null) BackgroundImage.Dispose();
             base.Dispose(disposing);
         }
 

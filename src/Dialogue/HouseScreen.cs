@@ -146,11 +146,10 @@ namespace MMTribute.Dialogue
         /// </summary>
         public void Exit()
         {
-            if (Status.CurrentElement.Ambience != "")
-                Status.MediaScreen.StopAmbience();
-
             if (dialogueScreen == null || !dialogueScreen.Visible)
             {
+                if (Status.CurrentElement.Ambience != "")
+                    Status.MediaScreen.StopAmbience();
                 this.Hide();
                 Status.ManagementScreenUp = false;
                 TimeKeeper.Resume();

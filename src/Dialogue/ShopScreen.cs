@@ -251,7 +251,8 @@ namespace MMTribute.Dialogue
             if (item != null)
             {
                 // Tries a .gif first, then a .jpg with the same name; if neither loads, no picture
-                // is shown.
+                // is shown. The previous item's picture is released first.
+                if (itemPictureBox.BackgroundImage != null) itemPictureBox.BackgroundImage.Dispose();
                 try
                 {
                     itemPictureBox.BackgroundImage =

@@ -674,7 +674,8 @@ namespace MMTribute.Management
             if (item != null)
             {
                 // A .gif is tried first, then a .jpg. If both fail to load, the picture is cleared
-                // rather than left showing the previous item.
+                // rather than left showing the previous item, whose picture is released first.
+                if (itemPictureBox.BackgroundImage != null) itemPictureBox.BackgroundImage.Dispose();
                 try { itemPictureBox.BackgroundImage = Image.FromFile(Application.StartupPath + "/Items/Images/" + item.Image + ".gif"); }
                 catch
                 {
@@ -796,6 +797,11 @@ namespace MMTribute.Management
         }
 
         /// <summary>
+        /// The place of the rule that CanEquip last found free, where the equip button puts the item.
+        /// </summary>
+        private string equipPlace;
+
+        /// <summary>
         /// Returns true as soon as one rule, tried in order, finds a free place on the paper doll.
         /// Unidentified or broken items, and items with no rules, are never equippable.
         /// </summary>
@@ -818,15 +824,18 @@ namespace MMTribute.Management
                 {
                     // do you have the skill?
                     if (equipRule.Skill != "" && character.Skill(equipRule.Skill).Level == 0)
-                        break;
+                        continue;
 
                     // enough mastery for you with this skill?
                     if (equipRule.Mastery != "" && !character.Skill(equipRule.Skill).IsAtLeast(equipRule.Mastery))
-                        break;
+                        continue;
 
                     // are there any good empty places on your body for this thing?
                     if (character.PaperDoll.CanEquip(item, equipRule.Place))
+                    {
+                        equipPlace = equipRule.Place;
                         return true;
+                    }
                 }
 
                 return false;
@@ -853,8 +862,8 @@ namespace MMTribute.Management
                     if (CanEquip(item))
                     {
                         Status.MediaScreen.Sound("equip");
-                        // The item is placed at the place of its first rule.
-                        character.PaperDoll.Equip(item, item.EquipRules[0].Place);
+                        // The item is placed at the place of the rule that CanEquip found.
+                        character.PaperDoll.Equip(item, equipPlace);
                         UpdateCharacter();
                     }
                 }

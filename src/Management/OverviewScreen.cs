@@ -46,29 +46,26 @@ namespace MMTribute.Management
 
 		  nrSlots = Status.NrSlots;
 
-		  // Only slots occupied at construction get value labels; a slot filled later has no
-		  // labels for RefreshParty to update.
+		  // Every slot gets value labels, blank until RefreshParty fills them for a character, so a
+		  // slot filled later shows its character too.
 		  for (int i = 1; i <= nrSlots; i++)
 		  {
-			  if (Party.Party.CharacterList[i].Occupied)
+			  for (int j = 1; j <= 15; j++)
 			  {
-				  for (int j = 1; j <= 15; j++)
-				  {
-					  Label label = new Label();
-						// The name is the slot number followed by the row number, which
-						// RefreshParty matches. Without a separator names can collide, e.g. slot 1
-						// row 11 and slot 11 row 1 both give "111".
-						label.Name = i.ToString() + j.ToString();
-					  label.ForeColor = neutralColor;
-						// Columns are 120 pixels wide per slot and rows 24 pixels apart from y =
-						// 96, e.g. slot 2 row 3 sits at (240, 144), in line with the designer's
-						// row captions.
-						label.Location = new Point(i * 120, 72 + j * 24);
-						label.Size = new Size(120, 20);
-						label.Text = "0";
-						label.TextAlign = ContentAlignment.TopRight;
-						partyPanel.Controls.Add(label);
-				  }
+				  Label label = new Label();
+					// The name is the slot number followed by the row number, which
+					// RefreshParty matches. Without a separator names can collide, e.g. slot 1
+					// row 11 and slot 11 row 1 both give "111".
+					label.Name = i.ToString() + j.ToString();
+				  label.ForeColor = neutralColor;
+					// Columns are 120 pixels wide per slot and rows 24 pixels apart from y =
+					// 96, e.g. slot 2 row 3 sits at (240, 144), in line with the designer's
+					// row captions.
+					label.Location = new Point(i * 120, 72 + j * 24);
+					label.Size = new Size(120, 20);
+					label.Text = "";
+					label.TextAlign = ContentAlignment.TopRight;
+					partyPanel.Controls.Add(label);
 			  }
 		  }
 	  }
@@ -226,8 +223,8 @@ namespace MMTribute.Management
     private void RefreshReputation()
     {
       // Clearing also removes the designer's heading label, so the heading is rebuilt here on
-      // every refresh. Removed labels are not disposed.
-      reputationPanel.Controls.Clear();
+      // every refresh. The removed labels are disposed.
+      while (reputationPanel.Controls.Count > 0) reputationPanel.Controls[0].Dispose();
 
       Label reputationLabel = new Label();
 

@@ -811,7 +811,7 @@ namespace MMTribute.Party
         /// </summary>
         public int StatChange(int stat, bool down)
         {
-            if (down)
+            if (!down)
             {
                 if (statpoints > 0)
                 {

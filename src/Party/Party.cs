@@ -236,6 +236,8 @@ namespace MMTribute.Party
             {
                 portraitLabel.Text = "  " + characterList[i].Name;
                 portraitUrl = characterList[i].Portrait + ".jpg";
+                hitpointsLabel.Show();
+                spellpointsLabel.Show();
             }
             try
             {

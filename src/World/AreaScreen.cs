@@ -32,7 +32,7 @@ namespace MMTribute.World
                 Graphics graphics = pe.Graphics;
                 // The brush is never reset, so an unknown letter repeats the previous tile's
                 // colour, and the first tile is green.
-                Brush brush = new SolidBrush(Color.Green);
+                Brush brush = Brushes.Green;
                 for (int column = 1; column <= 30; column++)
                 {
                     for (int row = 1; row <= 30; row++)

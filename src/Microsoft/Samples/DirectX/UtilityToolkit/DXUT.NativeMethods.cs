@@ -139,9 +139,20 @@ namespace Microsoft.Samples.DirectX.UtilityToolkit
         public struct MonitorInformation
         {
             public uint Size;
-            public Rectangle MonitorRectangle;
-            public Rectangle WorkRectangle;
+            public NativeRectangle MonitorRectangle;
+            public NativeRectangle WorkRectangle;
             public uint Flags;
+        }
+
+        /// <summary>
+        /// Mirrors the native RECT: the four edges, where a Rectangle holds a width and a height.
+        /// </summary>
+        public struct NativeRectangle
+        {
+            public int Left;
+            public int Top;
+            public int Right;
+            public int Bottom;
         }
 
         // Constructor to prevent instancing
