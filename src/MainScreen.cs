@@ -44,7 +44,7 @@ namespace MMTribute
             }
             Party.Party.Clear();
             using (StreamReader reader = new StreamReader(saveFile))
-                Party.Party.readFromOpenFile(reader);
+                Party.Party.ReadFromOpenFile(reader);
             StartGame();
         }
 
@@ -52,7 +52,7 @@ namespace MMTribute
         {
             Directory.CreateDirectory(Path.GetDirectoryName(saveFile));
             using (StreamWriter writer = new StreamWriter(saveFile))
-                Party.Party.saveToOpenFile(writer);
+                Party.Party.SaveToOpenFile(writer);
         }
 
         /// <summary>

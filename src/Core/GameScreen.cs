@@ -275,7 +275,7 @@ namespace MMTribute.Core
                     world.ToProvince(Status.NewMap);
                     Status.NewMap = "";
                     RefreshArea();
-                    CloseManagamentScreens();
+                    CloseManagementScreens();
 
                 }
                 mapLabel.Text = world.Province.Name;
@@ -299,7 +299,7 @@ namespace MMTribute.Core
         /// The house screen's Exit is called twice in a row. Every other screen is hidden or exited
         /// once, and ManagementScreenUp is cleared so new screens can open.
         /// </summary>
-        private void CloseManagamentScreens()
+        private void CloseManagementScreens()
         {
             System.Threading.Thread.Sleep(100);
             characterScreen.Hide();
@@ -328,7 +328,7 @@ namespace MMTribute.Core
             System.Threading.Thread.Sleep(100);
             Status.HideAreaScreen = true;
             areaScreen.Hide();
-            CloseManagamentScreens();
+            CloseManagementScreens();
             Application.DoEvents();
             Hide();
             Status.MediaScreen.StopMusic();
@@ -426,7 +426,7 @@ namespace MMTribute.Core
             if (!Status.ManagementScreenUp)
             {
                 TimeKeeper.Pause();
-                notesScreen.toFront(c);
+                notesScreen.ToFront(c);
                 notesScreen.Show(this);
                 Status.ManagementScreenUp = true;
             }

@@ -87,7 +87,7 @@ namespace MMTribute.Management
         /// The log and quest pages are refreshed before they are raised, so they show current party
         /// data.
         /// </summary>
-        public void toFront(char c)
+        public void ToFront(char c)
         {
             switch (c)
             {
@@ -230,7 +230,7 @@ namespace MMTribute.Management
         public void Exit()
         {
             this.Hide();
-            toFront(lastPage);
+            ToFront(lastPage);
             Status.ManagementScreenUp = false;
             Core.TimeKeeper.Resume();
         }
@@ -243,10 +243,10 @@ namespace MMTribute.Management
         {
             switch (e.KeyChar)
             {
-                case 'l': toFront('l'); break;
-                case 'm': toFront('m'); break;
-                case 'n': toFront('n'); break;
-                case 'q': toFront('q'); break;
+                case 'l': ToFront('l'); break;
+                case 'm': ToFront('m'); break;
+                case 'n': ToFront('n'); break;
+                case 'q': ToFront('q'); break;
                 // 27 is the Escape key.
                 case (char)27: Exit(); break;
                 // All other keys go to the game, so its controls still work while this screen is
@@ -318,22 +318,22 @@ namespace MMTribute.Management
 
         private void logButton_MouseClick(object sender, MouseEventArgs e)
         {
-            toFront('l');
+            ToFront('l');
         }
 
         private void mapButton_MouseClick(object sender, MouseEventArgs e)
         {
-            toFront('m');
+            ToFront('m');
         }
 
         private void autonotesButton_MouseClick(object sender, MouseEventArgs e)
         {
-            toFront('n');
+            ToFront('n');
         }
 
         private void questButton_MouseClick(object sender, MouseEventArgs e)
         {
-            toFront('q');
+            ToFront('q');
         }
 
         private void exitNotesButton_MouseClick(object sender, MouseEventArgs e)

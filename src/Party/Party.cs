@@ -254,10 +254,10 @@ namespace MMTribute.Party
         }
 
         /// <summary>
-        /// The line order here must match readFromOpenFile exactly, since loading reads by
+        /// The line order here must match ReadFromOpenFile exactly, since loading reads by
         /// position, not by label.
         /// </summary>
-        public static void saveToOpenFile(System.IO.StreamWriter writer)
+        public static void SaveToOpenFile(System.IO.StreamWriter writer)
         {
             writer.WriteLine("<!-- Party -->");
             writer.WriteLine(name);
@@ -306,7 +306,7 @@ namespace MMTribute.Party
         /// <summary>
         /// Appends to CharacterList without clearing it first, so Clear should run before loading.
         /// </summary>
-        public static void readFromOpenFile(System.IO.StreamReader reader)
+        public static void ReadFromOpenFile(System.IO.StreamReader reader)
         {
             // read out party data
             string comments = reader.ReadLine();
