@@ -134,23 +134,23 @@ namespace MMTribute
                 string endTag = "</" + tag + ">";
 
                 // When a search string is not found, -1 is returned.
-                int integer = text.IndexOf(startTag);
-                if (integer < 0)
+                int start = text.IndexOf(startTag);
+                if (start < 0)
                 {
                     valid = false;
                     return "ERROR: missing opening tag - " + tag;
                 }
                 // The end tag is searched from the start tag onward, so nested tags with the same
                 // name are not supported: the first closing tag ends the match.
-                int integer2 = text.IndexOf(endTag, integer);
-                if (integer2 < 0)
+                int end = text.IndexOf(endTag, start);
+                if (end < 0)
                 {
                     valid = false;
                     return "ERROR: missing or misplaced end tag - " + tag;
                 }
 
                 valid = true;
-                return text.Substring(integer + startTag.Length, integer2 - (integer + startTag.Length));
+                return text.Substring(start + startTag.Length, end - (start + startTag.Length));
             }
             catch
             {
@@ -191,18 +191,18 @@ namespace MMTribute
         {
             try
             {
-                int integer = -1;
-                int integer2 = -1;
+                int open = -1;
+                int close = -1;
                 // Find '<'. Search the entire file:
-                integer = text.IndexOf('<');
+                open = text.IndexOf('<');
                 // If none is found, return an empty string:
-                if (integer < 0) return "";
+                if (open < 0) return "";
                 // If found, continue the search from there, looking for '>'
-                integer2 = text.IndexOf('>', integer + 2);
+                close = text.IndexOf('>', open + 2);
                 // If none is found, return an empty string:
-                if (integer2 < 0) return "";
+                if (close < 0) return "";
                 // Return the tag name, exclusive of the '<' and '>' chars:
-                return text.Substring(integer + 1, integer2 - integer - 1);
+                return text.Substring(open + 1, close - open - 1);
             }
             catch { return ""; }
         }

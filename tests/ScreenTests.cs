@@ -104,10 +104,10 @@ namespace MMTribute.Tests
                 Game.Key(game, 's');
                 SpellBookScreen screen = Game.Field<SpellBookScreen>(game, "spellBookScreen");
                 Assert.True(screen.Visible);
-                List<Label> spells = Game.Field<List<Label>>(screen, "SpellLabels");
-                Game.Call(screen, "schoolIcon_MouseClick", Game.Field<List<Label>>(screen, "Labels")[1], Game.Left);
+                List<Label> spells = Game.Field<List<Label>>(screen, "spellLabels");
+                Game.Call(screen, "schoolIcon_MouseClick", Game.Field<List<Label>>(screen, "schoolLabels")[1], Game.Left);
                 Assert.Equal("Awaken", spells[0].Text);
-                Game.Call(screen, "schoolIcon_MouseClick", Game.Field<List<Label>>(screen, "Labels")[0], Game.Left);
+                Game.Call(screen, "schoolIcon_MouseClick", Game.Field<List<Label>>(screen, "schoolLabels")[0], Game.Left);
                 Label fireBolt = spells.Single(l => l.Text == "Fire Bolt");
                 Assert.Equal(System.Drawing.Color.White, fireBolt.ForeColor);
                 Assert.Equal(System.Drawing.Color.Silver, spells[0].ForeColor);

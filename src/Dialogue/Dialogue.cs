@@ -476,14 +476,14 @@ namespace MMTribute.Dialogue
         void FetchReply(Block npcblock)
         {
             // Replies are tried in order, and the first one whose "if" and "ifnot" blocks both
-            // pass is used. max stops the loop after 256 attempts.
+            // pass is used. The loop stops after 256 attempts.
             Clause text = null;
-            int max = 0;
-            bool fail = false;
+            int attempts = 0;
+            bool parsed = false;
             Block reply;
             do
             {
-                max++;
+                attempts++;
                 reply = npcblock.Strip("reply");                
                 Block conditions = reply.Strip("if");
                 Block conditions_not = reply.Strip("ifnot");
@@ -505,9 +505,9 @@ namespace MMTribute.Dialogue
                                 stop = true;
                             else
 					        {
-                                Block clausule = script.Strip(tag);
-                                if (clausule.Valid)
-                                    DoScript(new Clause(clausule.Text), tag);
+                                Block clause = script.Strip(tag);
+                                if (clause.Valid)
+                                    DoScript(new Clause(clause.Text), tag);
                                 else
                                     stop = true;
                             }
@@ -515,8 +515,8 @@ namespace MMTribute.Dialogue
 					    while (!stop);
 					}
 
-                    page = reply.Parse("return", ref fail);
-                    if (!fail)
+                    page = reply.Parse("return", ref parsed);
+                    if (!parsed)
                     {
                         MessageBox.Show("ERROR: missing or corrupt return clause");
                         page = "exit";
@@ -525,7 +525,7 @@ namespace MMTribute.Dialogue
                     break;
                 }
             }
-            while ( reply.Valid && max < 256);
+            while ( reply.Valid && attempts < 256);
  
             // Exactly one line is always added per call. It is empty when no reply matched, which
             // keeps the reply line at index 0.
@@ -759,9 +759,9 @@ namespace MMTribute.Dialogue
                         empty = true;
                     else
                     {
-                        Block clausule = conditions.Strip(tag);
-                        if (clausule.Valid)
-                            HandleCondition(new Clause(clausule.Text), tag);
+                        Block clause = conditions.Strip(tag);
+                        if (clause.Valid)
+                            HandleCondition(new Clause(clause.Text), tag);
                         else
                             empty = true;
 

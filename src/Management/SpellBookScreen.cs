@@ -9,8 +9,8 @@ namespace MMTribute.Management
 {
     public partial class SpellBookScreen : Form
     {
-        private List<Label> Labels = new List<Label>();
-        private List<Label> SpellLabels = new List<Label>();
+        private List<Label> schoolLabels = new List<Label>();
+        private List<Label> spellLabels = new List<Label>();
 
         /// <summary>
         /// Builds one icon label per school down the right side and a fixed column of spell labels
@@ -24,22 +24,22 @@ namespace MMTribute.Management
             int locY = 24;
             int maxCount = 0;
             Label label;
-            foreach (BasicSchool i in Party.Party.SpellBase)
+            foreach (BasicSchool school in Party.Party.SpellBase)
             {
                 label = new Label();
                 label.BackColor = Color.Transparent;
                 label.Location = new Point(800, locY);
-                label.Name = label.Text = i.Name;
+                label.Name = label.Text = school.Name;
                 label.Size = new Size(96, 48);
                 // A missing or unreadable icon leaves the label with its text only instead of
                 // stopping the screen from opening.
-                try { label.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/Magic/Images/icon_" + i.Name.ToLower() + ".gif"); }
+                try { label.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/Magic/Images/icon_" + school.Name.ToLower() + ".gif"); }
                 catch { }
                 label.MouseClick += new MouseEventHandler(schoolIcon_MouseClick);
-                this.Labels.Add(label);
+                this.schoolLabels.Add(label);
                 this.Controls.Add(label);
 
-                if (i.Count > maxCount) maxCount = i.Count;
+                if (school.Count > maxCount) maxCount = school.Count;
                 // Icons are spread evenly over a 480-pixel span, so three schools land at 24, 264
                 // and 504. With a single school the divisor is zero and this throws
                 // DivideByZeroException.
@@ -59,7 +59,7 @@ namespace MMTribute.Management
                     label.Size = new Size(128, 24);
                     label.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
                     label.MouseClick += new MouseEventHandler(spellLabel_MouseClick);
-                    this.SpellLabels.Add(label);
+                    this.spellLabels.Add(label);
                     this.Controls.Add(label);
 
                     locY += 24;
@@ -85,7 +85,7 @@ namespace MMTribute.Management
         public void Current()
         {
             Character viewed = Party.Party.CharacterList[Status.ActiveCharacter];
-            foreach (Label label in this.Labels)
+            foreach (Label label in this.schoolLabels)
             {
                 if (label.Name == viewed.SpellBook.CurrentSchool.Name)
                 {
@@ -96,22 +96,22 @@ namespace MMTribute.Management
                 else label.ForeColor = Color.Silver;
             }
 
-            for (int i = 0; i < this.SpellLabels.Count; i++)
+            for (int i = 0; i < this.spellLabels.Count; i++)
             {
                 if (i < viewed.SpellBook.CurrentSchool.Count)
                 {
-                    this.SpellLabels[i].Text = viewed.SpellBook.CurrentSchool[i].Name;
-                    if (viewed.SpellBook.CurrentSchool[i] == viewed.SpellBook.CurrentSpell) this.SpellLabels[i].ForeColor = Color.Gold;
-                    else if (viewed.SpellBook.CurrentSchool[i].Learned) this.SpellLabels[i].ForeColor = Color.White;
-                    else this.SpellLabels[i].ForeColor = Color.Silver;
+                    this.spellLabels[i].Text = viewed.SpellBook.CurrentSchool[i].Name;
+                    if (viewed.SpellBook.CurrentSchool[i] == viewed.SpellBook.CurrentSpell) this.spellLabels[i].ForeColor = Color.Gold;
+                    else if (viewed.SpellBook.CurrentSchool[i].Learned) this.spellLabels[i].ForeColor = Color.White;
+                    else this.spellLabels[i].ForeColor = Color.Silver;
                 }
                 else
                 {
-                    this.SpellLabels[i].Text = "";
+                    this.spellLabels[i].Text = "";
                 }
                 // The label's Name mirrors its Text so a click can look the spell up by name.
                 // Blank rows get an empty name.
-                this.SpellLabels[i].Name = this.SpellLabels[i].Text;
+                this.spellLabels[i].Name = this.spellLabels[i].Text;
             }
         }
 
@@ -126,7 +126,7 @@ namespace MMTribute.Management
                     break;
 
                 default:
-                    global::MMTribute.Status.Relay(sender, e);
+                    Status.Relay(sender, e);
                     break;
             }
             // Every key is marked handled here, and any key other than Esc is passed to
@@ -140,7 +140,7 @@ namespace MMTribute.Management
             Character viewed = Party.Party.CharacterList[Status.ActiveCharacter];
 
             Label clicked = null;
-            foreach (Label i in this.Labels) if (i == sender) { clicked = i; break; };
+            foreach (Label label in this.schoolLabels) if (label == sender) { clicked = label; break; }
 
             // Switching school only redraws when it changes. The current spell is kept, so it can
             // belong to another school.
@@ -157,7 +157,7 @@ namespace MMTribute.Management
             Character viewed = Party.Party.CharacterList[Status.ActiveCharacter];
 
             Label clicked = null;
-            foreach (Label i in this.SpellLabels) if (i == sender) { clicked = i; break; };
+            foreach (Label label in this.spellLabels) if (label == sender) { clicked = label; break; }
 
             Spell thisSpell = viewed.SpellBook.Spell(clicked.Name);
             // Clicks on unlearned spells do nothing. The first click on a learned spell selects
@@ -191,10 +191,10 @@ namespace MMTribute.Management
         {
             if (this.Visible)
             {
-                foreach (Character i in Party.Party.CharacterList) if (i.Occupied)
+                foreach (Character character in Party.Party.CharacterList) if (character.Occupied)
                 {
-                    i.SpellBook.CurrentSchool = i.SpellBook.LastSchool;
-                    i.SpellBook.CurrentSpell = i.SpellBook.LastSpell;
+                    character.SpellBook.CurrentSchool = character.SpellBook.LastSchool;
+                    character.SpellBook.CurrentSpell = character.SpellBook.LastSpell;
                 }
                 this.Current();
             }

@@ -52,8 +52,8 @@ namespace MMTribute.Party
 		        				// A non-integer entry shows a message and stops the rest of this
 		        				// list, but the title is still added.
 		        				parse = ( titleBlock.Parse("stats")).Split(',');
-		        				for (int leaf = 0; leaf < parse.Length; leaf++)
-	                    			title.Statistics.Add(int.Parse(parse[leaf]));
+		        				for (int i = 0; i < parse.Length; i++)
+	                    			title.Statistics.Add(int.Parse(parse[i]));
 		        			}
 		        			catch
 		        			{
@@ -63,8 +63,8 @@ namespace MMTribute.Party
 		        			try
 		        			{
 		        				parse = (titleBlock.Parse("resist")).Split(',');
-		        				for (int leaf = 0; leaf < parse.Length; leaf++)
-	                    			title.Resistances.Add(int.Parse(parse[leaf]));
+		        				for (int i = 0; i < parse.Length; i++)
+	                    			title.Resistances.Add(int.Parse(parse[i]));
 		        			}
 		        			catch
 		        			{
