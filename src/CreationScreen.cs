@@ -142,7 +142,7 @@ namespace MMTribute
 
         private void CreationScreen_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == (char)Keys.Escape)
                 Back();
             else if (!nameTextBox.Focused && e.KeyChar >= '1' && e.KeyChar <= '0' + Status.NrSlots)
                 ShowSlot(e.KeyChar - '0');

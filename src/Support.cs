@@ -53,7 +53,6 @@ namespace MMTribute
 		/// </summary>
 		public void Assign(string expression)
 		{
-			bool isEquation = false;
 			int value = 0;
 
 			if (expression.Length > 2 &&
@@ -61,7 +60,7 @@ namespace MMTribute
 			{
 				// If the text after the operator is not a number, value is 0: "+" and "-" then
 				// leave val as it is and "*" sets it to 0.
-				isEquation = Int32.TryParse(expression.Substring(2), out value);
+				Int32.TryParse(expression.Substring(2), out value);
 
 				switch (expression.Substring(1, 1))
 				{
@@ -87,7 +86,7 @@ namespace MMTribute
 				}
 			}
 			else
-				isEquation = Int32.TryParse(expression,  out val);
+				Int32.TryParse(expression,  out val);
 		}
 		#endregion Assign
 	}

@@ -189,27 +189,27 @@ namespace MMTribute.Core
                 // = 250 gives minute + 1 and second 50.
                 if (second >= secondsPerMinute)
                 {
-                    minute = minute + (int)(second / secondsPerMinute);
+                    minute = minute + second / secondsPerMinute;
                     second = second % secondsPerMinute;
                     if (minute >= minutesPerHour)
                     {
-                        hour = hour + (int)(minute / minutesPerHour);
+                        hour = hour + minute / minutesPerHour;
                         minute = minute % minutesPerHour;
                         if (hour >= hoursPerDay)
                         {
-                            day = day + (int)(hour / hoursPerDay);
-                            dayOfTheWeek += (int)(hour / hoursPerDay);
+                            day = day + hour / hoursPerDay;
+                            dayOfTheWeek += hour / hoursPerDay;
                             // This keeps the weekday in 1..7. For example, Sunday (7) + 1 gives (8
                             // - 1) % 7 + 1 = 1, which is Monday.
                             dayOfTheWeek = (dayOfTheWeek - 1) % daysPerWeek + 1;
-                            dayOfTheYear += (int)(hour / hoursPerDay);
+                            dayOfTheYear += hour / hoursPerDay;
                             hour = hour % hoursPerDay;
                             // This must run before the month walk below, because the walk relies
                             // on dayOfTheYear already being in 1..336. For example, 340 gives year
                             // + 1 and day 4.
                             if (dayOfTheYear > daysPerYear)
                             {
-                                year += (int)((dayOfTheYear - 1) / daysPerYear);
+                                year += (dayOfTheYear - 1) / daysPerYear;
                                 dayOfTheYear = (dayOfTheYear - 1) % daysPerYear + 1;
                             }
                             if (day > daysPerMonthList[month])

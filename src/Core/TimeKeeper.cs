@@ -25,8 +25,8 @@ namespace MMTribute.Core {
 
     // Resumes the timer
     public static void Resume () {
-      // Non-short-circuit AND evaluates both flags; resume is refused if either is set.
-      if (!Status.TurnBasedMode & !Status.ManagementScreenUp)
+      // Resume is refused if either flag is set.
+      if (!Status.TurnBasedMode && !Status.ManagementScreenUp)
         Status.Paused = false;
     }
 

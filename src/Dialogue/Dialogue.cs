@@ -211,14 +211,13 @@ namespace MMTribute.Dialogue
             // Only the number before any ':' is used. A value that does not parse leaves a at 0,
             // so the attribute stays unchanged.
             int a;
-            bool ok;
             Character ch = Party.Party.CharacterList[i];
             if (effect.Contains(":"))
             {
-                ok = Int32.TryParse(effect.Substring(0, effect.IndexOf(':')), out a);                                       
+                Int32.TryParse(effect.Substring(0, effect.IndexOf(':')), out a);                                       
             }
             else
-                ok = Int32.TryParse(effect, out a);
+                Int32.TryParse(effect, out a);
 
             // Adds a signed amount, so a negative effect lowers the value. An unknown attribute
             // name changes nothing.
@@ -870,10 +869,8 @@ namespace MMTribute.Dialogue
         void Hire(bool hireling)
         {
             bool present = false;
-            Npc npc;
-            foreach (Npc n in Party.Party.NpcList)
+            foreach (Npc npc in Party.Party.NpcList)
             {
-                npc = n;
                 if (npc.Name == name)
                 {
                     present = true;
@@ -883,7 +880,7 @@ namespace MMTribute.Dialogue
             }
             if (!present)
             {
-                npc = new Npc();
+                Npc npc = new Npc();
                 npc.Portrait = portrait;
                 npc.Name = name;
                 npc.Profession = profession;

@@ -232,10 +232,10 @@ namespace MMTribute.Dialogue
             char key = e.KeyChar;
             switch (key)
             {
-                case (char)27: Exit(); break;
+                case (char)Keys.Escape: Exit(); break;
                 // Space toggles the panel's height. Escape exits, and other keys are passed to
                 // Status.Relay.
-                case (char)32: Expand(); break;
+                case (char)Keys.Space: Expand(); break;
                 default: Status.Relay(sender, e); break;
             }
             e.Handled = true;

@@ -188,7 +188,7 @@ namespace MMTribute.Dialogue
             switch (key)
             {
                 // Escape exits. Every other key is passed to Status.Relay and marked as handled.
-                case (char)27: Exit(); break;
+                case (char)Keys.Escape: Exit(); break;
                 default: Status.Relay(sender, e); break;
             }
             e.Handled = true;

@@ -35,7 +35,7 @@ namespace MMTribute.Dialogue
         {
             switch (e.KeyChar)
             {
-                case (char)27:      // ESC; return to scene
+                case (char)Keys.Escape:      // ESC; return to scene
                     Exit();
                     break;
                 default:
@@ -246,7 +246,6 @@ namespace MMTribute.Dialogue
         }
         void DisplayItem()
         {
-            Character ch = Party.Party.CharacterList[Status.ActiveCharacter];
             Items.Item item = SelectedItem();
             if (item != null)
             {
@@ -291,7 +290,6 @@ namespace MMTribute.Dialogue
         }
         void inventoryListBox_MouseClick(object sender, MouseEventArgs e)
         {
-            Character ch = Party.Party.CharacterList[Status.ActiveCharacter];
             if (inventoryListBox.SelectedItem != null)
             {
                 shelfListBox.ClearSelected();

@@ -448,7 +448,7 @@ namespace MMTribute.Management
 
             for (int index = 0; index < character.Items.Count; index++)
             {
-                Item item = (Item)character.Items[index];
+                Item item = character.Items[index];
                 if (item.Equipped)
                 {
                     equipmentListBox.Items.Add(item.Display());
@@ -520,7 +520,7 @@ namespace MMTribute.Management
 
         private void CharacterScreen_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // KeyPreview makes the form see keys before its controls. Page letters and Escape (27)
+            // KeyPreview makes the form see keys before its controls. Page letters and Escape
             // are handled here, and every other key is passed on through Status.Relay.
             switch (e.KeyChar)
             {
@@ -536,7 +536,7 @@ namespace MMTribute.Management
                 case 'w':
                     ToFront('w');
                     break;
-                case (char)27:
+                case (char)Keys.Escape:
                     Exit();
                     break;
                 default:
@@ -627,12 +627,12 @@ namespace MMTribute.Management
 
             int selectedIndex = inventoryListBox.SelectedIndex;
             if (selectedIndex >= 0)
-                return (Item)character.Items[inventoryIndex[selectedIndex]];
+                return character.Items[inventoryIndex[selectedIndex]];
             else
             {
                 selectedIndex = equipmentListBox.SelectedIndex;
                 if (selectedIndex >= 0)
-                    return (Item)character.Items[equipmentIndex[selectedIndex]];
+                    return character.Items[equipmentIndex[selectedIndex]];
                 else
                     return null;
             }
@@ -668,8 +668,6 @@ namespace MMTribute.Management
         /// </summary>
         private void DisplayItem()
         {
-            Character character = Party.Party.CharacterList[Status.ActiveCharacter];
-
             Item item = SelectedItem();
             if (item != null)
             {
@@ -764,8 +762,6 @@ namespace MMTribute.Management
 
         private void identifyButton_MouseClick(object sender, MouseEventArgs e)
         {
-            Character character = Party.Party.CharacterList[Status.ActiveCharacter];
-
             Item item = SelectedItem();
             if (item != null)
             {
@@ -784,8 +780,6 @@ namespace MMTribute.Management
 
         private void repairButton_MouseClick(object sender, MouseEventArgs e)
         {
-            Character character = Party.Party.CharacterList[Status.ActiveCharacter];
-
             Item item = SelectedItem();
             if (item != null)
             {

@@ -247,8 +247,7 @@ namespace MMTribute.Management
                 case 'm': ToFront('m'); break;
                 case 'n': ToFront('n'); break;
                 case 'q': ToFront('q'); break;
-                // 27 is the Escape key.
-                case (char)27: Exit(); break;
+                case (char)Keys.Escape: Exit(); break;
                 // All other keys go to the game, so its controls still work while this screen is
                 // up.
                 default: Status.Relay(sender, e); break;

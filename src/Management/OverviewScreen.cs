@@ -30,18 +30,13 @@ namespace MMTribute.Management
 	  {
 		  InitializeComponent();
 
-      Panel partyPanel = this.partyPanel;
-		  Panel reputationPanel = this.reputationPanel;
-		  Panel goldPanel = this.goldPanel;
-
-      Image bgImage;
 		  // One image is loaded from disk and shared by all four panels; a missing file makes the
 		  // constructor throw.
-		  bgImage = System.Drawing.Image.FromFile(Application.StartupPath + "/Media/Images/panel_768x512.jpg");
+		  Image bgImage = System.Drawing.Image.FromFile(Application.StartupPath + "/Media/Images/panel_768x512.jpg");
 
-		  calendarPanel.BackgroundImage = bgImage = bgImage;
-		  reputationPanel.BackgroundImage = bgImage = bgImage;
-		  goldPanel.BackgroundImage = bgImage = bgImage;
+		  calendarPanel.BackgroundImage = bgImage;
+		  reputationPanel.BackgroundImage = bgImage;
+		  goldPanel.BackgroundImage = bgImage;
 		  partyPanel.BackgroundImage = bgImage;
 
 		  nrSlots = Status.NrSlots;
@@ -119,14 +114,12 @@ namespace MMTribute.Management
     /// </summary>
     public void RefreshParty()
     {
-      Character character = new Character();
-      // One scratch label holds each row's text before it is copied to the named panel label; it
-      // is never added to a form.
-      Label label = new Label();
+      // Each row's text is made first and then copied to the named panel label.
+      string text = "";
 
       for (int i = 1; i <= nrSlots; i++)
       {
-        character = Party.Party.CharacterList[i];
+        Character character = Party.Party.CharacterList[i];
         if (character.Occupied)
         {
           for (int j = 1; j <= 15; j++)
@@ -135,63 +128,63 @@ namespace MMTribute.Management
             switch (j)
             {
               case 1:
-                label.Text = character.Name;
+                text = character.Name;
                 break;
 
               case 2:
-                label.Text = character.Level.ToString();
+                text = character.Level.ToString();
                 break;
                   
               case 3:
-                label.Text = character.Profession;
+                text = character.Profession;
                 break;
 
               case 4:
-                label.Text = character.Title;
+                text = character.Title;
                 break;
 
               case 5:
-                label.Text = character.Hitpoints.ToString();
+                text = character.Hitpoints.ToString();
                 break;
 
               case 6:
-                label.Text = character.Spellpoints.ToString();
+                text = character.Spellpoints.ToString();
                 break;
 
               case 7:
-                label.Text = character.ArmourClass.ToString();
+                text = character.ArmourClass.ToString();
                 break;
 
               case 8:
-                label.Text = character.PrimaryHit.ToString();
+                text = character.PrimaryHit.ToString();
                 break;
 
               case 9:
-                label.Text = character.PrimaryDamage.ToString();
+                text = character.PrimaryDamage.ToString();
                 break;
 
               case 10:
-                label.Text = character.RangedHit.ToString();
+                text = character.RangedHit.ToString();
                 break;
 
               case 11:
-                label.Text = character.RangedDamage.ToString();
+                text = character.RangedDamage.ToString();
                 break;
 
               case 12:
-                label.Text = character.Skillpoints.ToString();
+                text = character.Skillpoints.ToString();
                 break;
 
               case 13:
-                label.Text = "Good";
+                text = "Good";
                 break;
 
               case 14:
-                label.Text = "Satisfied";
+                text = "Satisfied";
                 break;
 
               case 15:
-                label.Text = "None";
+                text = "None";
                 break;
             }
 
@@ -201,7 +194,7 @@ namespace MMTribute.Management
             {
               if (control.Name == i.ToString() + j.ToString())
               {
-                control.Text = label.Text;
+                control.Text = text;
                 break;
               }
             }

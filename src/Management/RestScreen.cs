@@ -72,7 +72,7 @@ namespace MMTribute.Management
         {
             switch (e.KeyChar)
             {
-                case (char)27: Exit(); break;
+                case (char)Keys.Escape: Exit(); break;
                 default: Status.Relay(sender, e); break;
             }
             e.Handled = true;

@@ -121,7 +121,7 @@ namespace MMTribute.Management
 
             switch (key)
             {
-                case (char)27: // Esc
+                case (char)Keys.Escape:
                     this.Exit();
                     break;
 

@@ -343,7 +343,7 @@ namespace MMTribute.Party
                         character.Birthyear = Int32.Parse(reader.ReadLine());
                         character.Birthmonth = Int32.Parse(reader.ReadLine());
                         character.Birthday = Int32.Parse(reader.ReadLine());
-                        int dummy = character.Might = Int32.Parse(reader.ReadLine());
+                        character.Might = Int32.Parse(reader.ReadLine());
 
                         character.Magic = Int32.Parse(reader.ReadLine());
                         character.Endurance = Int32.Parse(reader.ReadLine());

@@ -71,7 +71,7 @@ namespace MMTribute.World
         private int ForcePositive(String s)
         {
             int i;
-            bool ok = Int32.TryParse(s, out i);
+            Int32.TryParse(s, out i);
             if (i < 1) return 1;
             return i;
         }
