@@ -34,10 +34,7 @@ namespace MMTribute.Dialogue
 
             residence = isresidence;
 
-            this.BackgroundImage = Image.FromFile(Application.StartupPath + "/" +
-                                                 "Media" + "/" +
-                                                 "Images" + "/" +
-                                                 "panel_256x576" + ".jpg");
+            this.BackgroundImage = Image.FromFile(Application.StartupPath + "/Media/Images/panel_256x576.jpg");
             this.BackgroundImageLayout = ImageLayout.Stretch;
 
             // A missing dialogue file only shows a message; the empty or invalid block is still
@@ -98,11 +95,10 @@ namespace MMTribute.Dialogue
         {
             Block sub;
 
-            sub = new Block("\\" + "Characters" + "\\" + "Dialogues" +
-                            "\\" + Status.Map + "\\" + npc);
+            sub = new Block("\\Characters\\Dialogues\\" + Status.Map + "\\" + npc);
 
             if (!sub.Valid)
-                sub = new Block("\\" + "Characters" + "\\" + "Dialogues" + "\\" + npc);
+                sub = new Block("\\Characters\\Dialogues\\" + npc);
             if (!sub.Valid)
                 MessageBox.Show("Could not find or read from dialogue file for: " + npc);
 

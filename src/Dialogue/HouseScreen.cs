@@ -29,7 +29,7 @@ namespace MMTribute.Dialogue
 
             try
             {
-                scenePanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/" + "Media/Images/" + scene + ".jpg");
+                scenePanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/Media/Images/" + scene + ".jpg");
             }
             catch
             {
@@ -38,8 +38,7 @@ namespace MMTribute.Dialogue
 
             // Unlike the scene image, a missing panel image here is not caught and will throw out
             // of the constructor.
-            selectPanel.BackgroundImage = Image.FromFile(Application.StartupPath +
-                                                       "/Media/Images/" + "panel_256x576.jpg");
+            selectPanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/Media/Images/panel_256x576.jpg");
             residenceLabel.Text = residence;
 
             // Each resident slot is 152 pixels tall, starting at y = 80.
@@ -69,7 +68,7 @@ namespace MMTribute.Dialogue
 
                     try
                     {
-                        portraitLabel.Image = Image.FromFile(Application.StartupPath + "/" + "Characters/Portraits/" + portraits[x] + ".jpg");
+                        portraitLabel.Image = Image.FromFile(Application.StartupPath + "/Characters/Portraits/" + portraits[x] + ".jpg");
                     }
                     catch
                     {
@@ -114,7 +113,7 @@ namespace MMTribute.Dialogue
         {
             try
             {
-                scenePanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/" + "Media/Images/" + scene + ".jpg");
+                scenePanel.BackgroundImage = Image.FromFile(Application.StartupPath + "/Media/Images/" + scene + ".jpg");
             }
             catch
             {

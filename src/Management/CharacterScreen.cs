@@ -13,14 +13,6 @@ using MMTribute.Items;
 
 namespace MMTribute.Management
 {
-    /* sum up
-     * 
-     * "inventory" S 
-     * "skills" 
-     *  "statistics " S
-     * "awards" S
-     */
-
     public class CharacterScreen : Form
     { 
 

@@ -78,7 +78,7 @@ namespace MMTribute.Party
             // kept without a picture.
             try
             {
-                portraitLabels[0].Image = Image.FromFile(Application.StartupPath + "/" + "Characters/Portraits/" + pic);
+                portraitLabels[0].Image = Image.FromFile(Application.StartupPath + "/Characters/Portraits/" + pic);
             }
             catch
             {
