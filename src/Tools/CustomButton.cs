@@ -9,12 +9,12 @@ namespace MMTribute.Tools
     /// </summary>
     class CustomButton : Button
     {
-        public CustomButton(int x, int y, int width, int height, string text, MouseEventHandler meh)
+        public CustomButton(int x, int y, int width, int height, string text, MouseEventHandler onClick)
         {
             this.BackColor = Color.Black;
             this.ForeColor = Color.Gold;
             this.Location = new System.Drawing.Point(x, y);
-            this.MouseClick += meh;
+            this.MouseClick += onClick;
             this.Name = text;
             this.Size = new System.Drawing.Size(width, height);
             this.TabIndex = 0;

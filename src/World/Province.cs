@@ -78,33 +78,34 @@ namespace MMTribute.World
 
         /// <summary>
         /// Takes entries of the given type off the block one at a time until none is valid, adding
-        /// each to the list. Because k is passed by ref, Strip may change the caller's block.
+        /// each to the list. Because provinceBlock is passed by ref, Strip may change the caller's
+        /// block.
         /// Entries with no type of their own take the requested one.
         /// </summary>
-        public void LoadElements(ref Block k, String type)
+        public void LoadElements(ref Block provinceBlock, String type)
         {
-            Block j;
+            Block elementBlock;
 
             do
             {
                 Element element = new Element();
 
-                j = k.Strip(type);
-                if (j.Valid)
+                elementBlock = provinceBlock.Strip(type);
+                if (elementBlock.Valid)
                 {
-                    element.Name = j.Parse("name");
-                    element.X = this.ForcePositive(j.Parse("x"));
-                    element.Y = this.ForcePositive(j.Parse("y"));
-                    element.Width = this.ForcePositive(j.Parse("w"));
-                    element.Height = this.ForcePositive(j.Parse("h"));
-                    element.Interior = j.Parse("interior", "");
-                    element.Exterior = j.Parse("exterior", "");
-                    element.Type = j.Parse("type", type);
-                    element.Ambience = j.Parse("ambience", "");
+                    element.Name = elementBlock.Parse("name");
+                    element.X = this.ForcePositive(elementBlock.Parse("x"));
+                    element.Y = this.ForcePositive(elementBlock.Parse("y"));
+                    element.Width = this.ForcePositive(elementBlock.Parse("w"));
+                    element.Height = this.ForcePositive(elementBlock.Parse("h"));
+                    element.Interior = elementBlock.Parse("interior", "");
+                    element.Exterior = elementBlock.Parse("exterior", "");
+                    element.Type = elementBlock.Parse("type", type);
+                    element.Ambience = elementBlock.Parse("ambience", "");
                     this.ElementList.Add(element);
                 }
             }
-            while (j.Valid);
+            while (elementBlock.Valid);
         }
     }
 }
