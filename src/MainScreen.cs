@@ -45,12 +45,15 @@ namespace MMTribute
             Party.Party.Clear();
             using (StreamReader reader = new StreamReader(saveFile))
                 Party.Party.ReadFromOpenFile(reader);
+            // The game loop moves the new game screen's world to the saved province, as a journey does.
+            Status.NewMap = Party.Party.Map;
             StartGame();
         }
 
         internal void SaveGame()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(saveFile));
+            Party.Party.Map = Status.Map;
             using (StreamWriter writer = new StreamWriter(saveFile))
                 Party.Party.SaveToOpenFile(writer);
         }

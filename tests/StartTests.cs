@@ -27,6 +27,11 @@ namespace MMTribute.Tests
         {
             Game.Play(game =>
             {
+                Party.Party.Gold = 50;
+                Game.Choose(Game.Talk(Game.Enter(game, "Guest House"), "Sela"), "Take us to Mt. Pilanteko.");
+            },
+            game =>
+            {
                 Party.Party.Gold = 123;
                 Party.Party.Food = 7;
                 Party.Party.CharacterList[2].Might = 30;
@@ -46,6 +51,7 @@ namespace MMTribute.Tests
                 Assert.Equal("Normal", Party.Party.CharacterList[3].Skill("Axe").Mastery);
                 Assert.False(Party.Party.CharacterList[5].Occupied);
                 Assert.Equal("  Lyra", game.portraitLabels[2].Text);
+                Assert.Equal("Mt. Pilanteko", Game.Field<Label>(game, "mapLabel").Text);
             });
         }
 
